@@ -112,6 +112,20 @@ namespace ASP {
     
     public partial class _Page_Views_Plan_PlanDetails_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Plan.PlanModel>
     {
+        public override void Execute()
+        {
+WriteLiteral("<h2>");
+Write(Model.PlanName);
+WriteLiteral("</h2>\r\n<dl>\r\n    <dt>");
+Write(HC.Web.Common.Localizer.T(Html, "plan-details", "Description"));
+WriteLiteral("</dt>\r\n    <dd>");
+Write(Model.Description);
+WriteLiteral("</dd>\r\n    <dt>");
+Write(HC.Web.Common.Localizer.T(Html, "plan-details", "Price"));
+WriteLiteral("</dt>\r\n    <dd>");
+Write(Model.Price.ToString("N2"));
+WriteLiteral("</dd>\r\n</dl>\r\n");
+        }
     }
 }
 #pragma warning restore 1591

@@ -1,0 +1,3 @@
+namespace BRARENEX.Web.Helpers { }
+namespace BRARENEX.Web.Common.CommonEnums { }
+namespace BRARENEX.Web.Common.SessionManager { }
