@@ -120,23 +120,21 @@ using BRARENEX.Web.Models.Users;
 
     // Each ViewBag flag, when true, adds its button; these are dynamic casts, so a flag the
     // controller never set is null and the cast to bool throws at render time.
-    bool bDisableMailBoxesBtn = ViewBag.ShowMailboxesBtn;
-    bool bDisableDistListBtn = ViewBag.ShowDistListBtn;
-    bool bDisableMailContactsBtn = ViewBag.ShowMailContactsBtn;
-    bool bDisableMailDomainsBtn = ViewBag.ShowMailDomainsBtn;
-    bool bDisableResourceMailboxesBtn = ViewBag.ShowResourceMailboxesBtn;
-    bool bDisablePublicFoldersBtn = ViewBag.ShowPublicFoldersBtn;
-    bool bDisableJournalRulesBtn = ViewBag.ShowJournalRulesBtn;
-    bool bDisableBlockedDomainsRulesBtn = ViewBag.ShowBlockedDomainsRulesBtn;
-    bool bDisableMailDisclaimersBtn = ViewBag.ShowMailDisclaimersBtn;
-    bool bDisableTriggerOrganizationSyncBtn = ViewBag.ShowTriggerOrganizationSyncBtn;
-    bool bDisableDeleteOrganization = ViewBag.ShowDeleteOrganizationBtn;
+    bool bShowMailBoxesBtn = ViewBag.ShowMailboxesBtn;
+    bool bShowDistListBtn = ViewBag.ShowDistListBtn;
+    bool bShowMailContactsBtn = ViewBag.ShowMailContactsBtn;
+    bool bShowMailDomainsBtn = ViewBag.ShowMailDomainsBtn;
+    bool bShowResourceMailboxesBtn = ViewBag.ShowResourceMailboxesBtn;
+    bool bShowPublicFoldersBtn = ViewBag.ShowPublicFoldersBtn;
+    bool bShowJournalRulesBtn = ViewBag.ShowJournalRulesBtn;
+    bool bShowBlockedDomainsRulesBtn = ViewBag.ShowBlockedDomainsRulesBtn;
+    bool bShowMailDisclaimersBtn = ViewBag.ShowMailDisclaimersBtn;
+    bool bShowTriggerOrganizationSyncBtn = ViewBag.ShowTriggerOrganizationSyncBtn;
+    bool bShowDeleteOrganizationBtn = ViewBag.ShowDeleteOrganizationBtn;
 
     List<ButtonModel> Buttons = new List<ButtonModel>();
-    // This placeholder is never added on its own; every block below replaces it with a fresh
-    // instance before Add, so no two list entries share one ButtonModel.
-    ButtonModel btn = new ButtonModel();
-    if (bDisableMailBoxesBtn)
+    ButtonModel btn;
+    if (bShowMailBoxesBtn)
     {
         btn = new ButtonModel
         {
@@ -148,7 +146,7 @@ using BRARENEX.Web.Models.Users;
         Buttons.Add(btn);
     }
 
-    if (bDisableDistListBtn)
+    if (bShowDistListBtn)
     {
         btn = new ButtonModel
         {
@@ -160,7 +158,7 @@ using BRARENEX.Web.Models.Users;
         Buttons.Add(btn);
     }
 
-    if (bDisableMailContactsBtn)
+    if (bShowMailContactsBtn)
     {
         btn = new ButtonModel
         {
@@ -172,7 +170,7 @@ using BRARENEX.Web.Models.Users;
         Buttons.Add(btn);
     }
 
-    if (bDisableMailDomainsBtn)
+    if (bShowMailDomainsBtn)
     {
         btn = new ButtonModel
         {
@@ -184,7 +182,7 @@ using BRARENEX.Web.Models.Users;
         Buttons.Add(btn);
     }
 
-    if (bDisableResourceMailboxesBtn)
+    if (bShowResourceMailboxesBtn)
     {
         btn = new ButtonModel
         {
@@ -196,7 +194,7 @@ using BRARENEX.Web.Models.Users;
         Buttons.Add(btn);
     }
 
-    if (bDisablePublicFoldersBtn)
+    if (bShowPublicFoldersBtn)
     {
         btn = new ButtonModel
         {
@@ -208,7 +206,7 @@ using BRARENEX.Web.Models.Users;
         Buttons.Add(btn);
     }
 
-    if (bDisableJournalRulesBtn)
+    if (bShowJournalRulesBtn)
     {
         btn = new ButtonModel
         {
@@ -220,7 +218,7 @@ using BRARENEX.Web.Models.Users;
         Buttons.Add(btn);
     }
 
-    if (bDisableBlockedDomainsRulesBtn)
+    if (bShowBlockedDomainsRulesBtn)
     {
         btn = new ButtonModel
         {
@@ -232,7 +230,7 @@ using BRARENEX.Web.Models.Users;
         Buttons.Add(btn);
     }
 
-    if (bDisableMailDisclaimersBtn)
+    if (bShowMailDisclaimersBtn)
     {
         btn = new ButtonModel
         {
@@ -244,7 +242,7 @@ using BRARENEX.Web.Models.Users;
         Buttons.Add(btn);
     }
 
-    if (bDisableTriggerOrganizationSyncBtn)
+    if (bShowTriggerOrganizationSyncBtn)
     {
         btn = new ButtonModel
         {
@@ -269,7 +267,7 @@ using BRARENEX.Web.Models.Users;
 
     // Delete is added last, so whenever it is allowed it ends the button list after Profile
     // defaults.
-    if (bDisableDeleteOrganization)
+    if (bShowDeleteOrganizationBtn)
     {
         btn = new ButtonModel
             {
