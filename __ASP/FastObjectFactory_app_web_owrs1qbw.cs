@@ -51,7 +51,7 @@ namespace __ASP {
         }
 
         /// <summary>
-        /// This creator builds the BaseOsTypes page whose Execute is shown above.
+        /// This creator builds the BaseOsTypes page.
         /// </summary>
         private static object Create_ASP__Page_Views_Resources_BaseOsTypes_cshtml()
         {
