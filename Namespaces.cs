@@ -44,5 +44,3 @@ namespace BRARENEX.Web.Models.Settings { }
 namespace BRARENEX.Web.Models.Tasks { }
 namespace BRARENEX.Web.Models.Users { }
 namespace BRARENEX.Web.Helpers { }
-namespace BRARENEX.Web.Common.CommonEnums { }
-namespace BRARENEX.Web.Common.SessionManager { }

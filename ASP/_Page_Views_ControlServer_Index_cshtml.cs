@@ -7,7 +7,6 @@ namespace ASP
     
     #line default
     #line hidden
-    using BRARENEX.Web.Common;
     using BRARENEX.Web.Helpers;
     using BRARENEX.Web.Models;
     
@@ -26,7 +25,6 @@ namespace ASP
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using C = global::BRARENEX.Web.Common.CommonEnums;
     
     #line 4 "..\..\Views\ControlServer\Index.cshtml"
     using BRARENEX.Web.Common;
@@ -39,14 +37,11 @@ namespace ASP
     
     #line default
     #line hidden
-    using M = BRARENEX.Web.Models;
-    using System;
     
     #line 2 "..\..\Views\ControlServer\Index.cshtml"
     
     #line default
     #line hidden
-    using S = global::BRARENEX.Web.Common.SessionManager;
     
     #line 7 "..\..\Views\ControlServer\Index.cshtml"
     using BRARENEX.Web.Models.Shared;

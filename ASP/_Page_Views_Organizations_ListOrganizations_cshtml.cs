@@ -18,8 +18,6 @@ namespace ASP
     using System.Web.WebPages.Html;
     using Login.Models.Shared;
     using BRARENEX.Web.Models.ActiveDirectory;
-    using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.Enums;
     using BRARENEX.Web.Models.Announcements;
     using BRARENEX.Web.Models.Attendees;
     using BRARENEX.Web.Models.Customers;
@@ -40,13 +38,10 @@ namespace ASP
     using BRARENEX.Web.Models.MoveUserRequests;
     using BRARENEX.Web.Models.MoveUserRequestStats;
     using BRARENEX.Web.Models.OrganizationRelations;
-    using BRARENEX.Web.Models.Organizations;
     using BRARENEX.Web.Models.PowerShellSessions;
     using BRARENEX.Web.Models.Resources;
     using BRARENEX.Web.Models.Settings;
-    using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.Tasks;
-    using BRARENEX.Web.Models.Users;
 
 #line 1 "D:\Current_Git_Sydevik\Dev_ExchangeDirectory\BRARENEX.Web\Views\Organizations\ListOrganizations.cshtml"
 using BRARENEX.Web.Models.Organizations;
